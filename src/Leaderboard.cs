@@ -1,0 +1,20 @@
+using UnityEngine; 
+using UnityEngine.SceneManagement;
+
+public class Leaderboard : MonoBehaviour
+{
+
+    void Start()
+    {
+      
+
+    }
+
+    void Update()
+    {
+
+    }
+
+    void OnMouseDown() {
+    }
+}
