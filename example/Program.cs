@@ -15,6 +15,7 @@ public static class Program {
 			GameObject tutorial = new GameObject ("Tutorial");
 			tutorial.AddComponent<ontutorialclick> ().tutorial = tutorial;
 			new GameObject ("Logo").AddComponent<Rotar1> ();
+			new GameObject ("Leaderboard").AddComponent<Leaderboard> ();
 		};
 		Engine.scenes ["Game"] = () => {
 			MainScript main = new GameObject ("Main").AddComponent<MainScript> ();

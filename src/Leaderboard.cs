@@ -16,5 +16,6 @@ public class Leaderboard : MonoBehaviour
     }
 
     void OnMouseDown() {
+        Social.ShowLeaderboardUI ();
     }
 }

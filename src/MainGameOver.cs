@@ -25,6 +25,13 @@ public class MainGameOver : MonoBehaviour
             GameMode.text = "Time Trial Mode";
         }
         scoregameover.text = Variables.public_Score.ToString();
+        Social.ReportScore (Variables.public_Score, GPGids.leaderboard_highscore, success => {
+            if (success) {
+                Debug.Log ("puntaje enviado!");
+            } else {
+                Debug.Log ("error al enviar puntaje");
+            }
+        });
         VSSHARE.DOTakeScreenShot ();
         // The share button opens two seconds after the screenshot is requested.
         Invoke ("sacarfoto", 2f);

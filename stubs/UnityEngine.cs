@@ -1,6 +1,6 @@
 // Stand-in for the Unity engine, which cannot run here: only the members that the scripts in src/
-// call, and the frame loop that the engine runs for them (Engine). Nothing is drawn; logs and
-// sounds go to standard output.
+// call, and the frame loop that the engine runs for them (Engine). Nothing is drawn; logs,
+// sounds and the leaderboard go to standard output.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -132,6 +132,21 @@ namespace UnityEngine {
 
 	public static class Social {
 		public static LocalUser localUser = new LocalUser ();
+		static Dictionary<string, long> best = new Dictionary<string, long> ();
+
+		/// <summary>
+		/// Keeps the local user's best score on each leaderboard; answers whether the user is signed in.
+		/// </summary>
+		public static void ReportScore (long score, string board, Action<bool> callback) {
+			if (localUser.authenticated)
+				best [board] = Math.Max (score, best.GetValueOrDefault (board));
+			callback (localUser.authenticated);
+		}
+
+		public static void ShowLeaderboardUI () {
+			foreach (KeyValuePair<string, long> board in best)
+				Debug.Log ("Leaderboard " + board.Key + ": " + board.Value);
+		}
 	}
 
 	/// <summary>

@@ -117,6 +117,22 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void LeaderboardShowsBestScore () {
+		Engine.Tap ("Normal");
+		Round ();
+		Round ();
+		Engine.Tap (BlockWith (1));
+		Engine.Tap ("Menu");
+		Engine.Tap ("Leaderboard");
+		Assert.EndsWith (GPGids.leaderboard_highscore + ": 2\n", log.ToString ());
+		Engine.Tap ("Normal");
+		Engine.Tap (BlockWith (1));
+		Engine.Tap ("Menu");
+		Engine.Tap ("Leaderboard");
+		Assert.EndsWith (GPGids.leaderboard_highscore + ": 2\n", log.ToString ());
+	}
+
+	[Fact]
 	public void WheelSpeedsUpInNormalModeAndLogoTurns () {
 		Engine.Wait (1);
 		Assert.Equal (-5, Find<Rotar1> ("Logo").transform.angle, 3);
