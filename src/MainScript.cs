@@ -18,7 +18,7 @@ public class MainScript : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
-		AppAdvisory.Ads.Singleton<AppAdvisory.Ads.AdsManager>.instance.ShowBanner ();
+		AppAdvisory.Ads.AdsManager.instance.ShowBanner ();
 		AsignaColores ();
 		switch (Variables.game_Mode){
 			case 1:
@@ -120,7 +120,7 @@ public class MainScript : MonoBehaviour {
 		}
 		// Score goes to a static field before loading GameOver, which unloads this scene.
 		Variables.public_Score = score;
-		AppAdvisory.Ads.Singleton<AppAdvisory.Ads.AdsManager>.instance.HideBanner ();
+		AppAdvisory.Ads.AdsManager.instance.HideBanner ();
 		SceneManager.LoadScene ("GameOver");
 		Debug.Log ("Countdown Complete!");
 

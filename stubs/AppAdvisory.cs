@@ -3,11 +3,8 @@
 using UnityEngine;
 
 namespace AppAdvisory.Ads {
-	public class Singleton<T> where T : new() {
-		public static readonly T instance = new T ();
-	}
-
-	public class AdsManager : Singleton<AdsManager> {
+	public class AdsManager {
+		public static readonly AdsManager instance = new AdsManager ();
 		public bool bannerShown;
 
 		public void ShowBanner () {
