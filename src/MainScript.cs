@@ -93,8 +93,7 @@ public class MainScript : MonoBehaviour {
 	/// empty list.
 	/// </summary>
 	public List<int> RandomRangeList (int start, int count){
-		List <int> result;
-		result = new List<int> ();
+		List<int> result = new List<int> ();
 		List<int> elements = Enumerable.Range (start, count).ToList ();
 
 		while (elements.Count > 0) {
